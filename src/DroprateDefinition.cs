@@ -1,0 +1,138 @@
+using System.Collections.Generic;
+using System.Linq;
+using Rennelor.Tools.Extensions;
+using Unicorn;
+using UnityEngine;
+
+namespace CMS
+{
+	public class DroprateDefinitionData : Dictionary<string, DroprateDefinition> { }
+
+
+	[Rennelor.Tools.CMSKey( "droprate_definition" )]
+	public class DroprateDefinition : Rennelor.Tools.CMSDataGroup
+	{
+		[Rennelor.Tools.CMSField( "base_potion_drop_rate" )]
+		public float BasePotionDropRate
+		{
+			get; private set;
+		}
+		
+		[Rennelor.Tools.CMSField( "potion_drop_rates" )]
+		public PotionDropProbability[] PotionDropProbabilities
+		{
+			get; private set;
+		}
+
+		[Rennelor.Tools.CMSField( "base_soft_currency_drop_rate" )]
+		public float BaseSoftCurrencyDropRate
+		{
+			get; private set;
+		}
+
+		[Rennelor.Tools.CMSField( "soft_currency_rewards" )]
+		public RewardQuantityProbability[] CurrencyRewardProbabilities
+		{
+			get; private set;
+		}
+
+		[Rennelor.Tools.CMSField( "base_xp_drop_rate" )]
+		public float BaseXpDropRate
+		{
+			get; private set;
+		}
+
+		[Rennelor.Tools.CMSField( "xp_rewards" )]
+		public RewardQuantityProbability[] XpRewardProbabilities
+		{
+			get;
+			private set;
+		}
+	}
+
+
+	/// <summary>
+	/// Percentages work as relative weights, so they need not add up to 100.
+	/// </summary>
+	public class RewardQuantityProbability : Rennelor.Tools.CMSDataCollection
+	{
+		[Rennelor.Tools.CMSField( "probability_percentage" )]
+		public float ProbabilityPercentage
+		{
+			get; private set;
+		}
+
+		[Rennelor.Tools.CMSField( "quantity" )]
+		public int Quantity
+		{
+			get; private set;
+		}
+	}
+
+
+	public class PotionDropProbability : Rennelor.Tools.CMSDataCollection
+	{
+		[Rennelor.Tools.CMSField( "probability_percentage" )]
+		public float ProbabilityPercentage
+		{
+			get; private set;
+		}
+
+
+		[Rennelor.Tools.CMSReference]
+		[Rennelor.Tools.CMSField( "potion" )]
+		public PotionIngredient PotionIngredient
+		{
+			get; private set;
+		}
+	}
+
+
+
+	public class DroprateDefinitionUtils
+	{
+		/// <summary>
+		/// Draws only from ingredients the user already knows; returns null when the user knows
+		/// none.
+		/// </summary>
+		public static PotionIngredient GetPotionIngredientFromDroprateDefinition( DroprateDefinition droprateDefinition, User user )
+		{
+			PotionIngredient[] knownPotionIngredients = user.BuildKnownPotionIngredients();
+
+			if ( !knownPotionIngredients.IsNullOrEmpty() )
+			{
+				// Build a list of only valid potion ingredient drops based upon the users current grimoire
+				List< PotionDropProbability > validPotionDropProbabilities = new List< PotionDropProbability >();
+				// Weights are summed over known ingredients only, so unknown ones shift
+				// probability to the rest. Example: weights 30, 50, 20 with the 50 unknown give
+				// 60% and 40%.
+				float sum = 0;
+				for ( int i = 0; i < droprateDefinition.PotionDropProbabilities.Length; i++ )
+				{
+					if ( knownPotionIngredients.Contains( droprateDefinition.PotionDropProbabilities[ i ].PotionIngredient ) )
+					{
+						validPotionDropProbabilities.Add( droprateDefinition.PotionDropProbabilities[ i ] );
+						sum += droprateDefinition.PotionDropProbabilities[ i ].ProbabilityPercentage;
+					}
+				}
+
+				// Pick a potion from the drop table
+				float randomPick = UnityEngine.Random.Range( 0f, sum );
+				float currentIndex = 0f;
+				for ( int i = 0; i < validPotionDropProbabilities.Count; i++ )
+				{
+					currentIndex += validPotionDropProbabilities[ i ].ProbabilityPercentage;
+					// Cumulative weights: with weights 30 and 20, a pick of 35 passes 30 and stops
+					// at 50, so the second entry is chosen.
+					if ( currentIndex >= randomPick )
+					{
+						return validPotionDropProbabilities[ i ].PotionIngredient;
+					}
+				}
+			}
+
+			// Also reached when no drop entry matches a known ingredient.
+			return null;
+		}
+	}
+}
