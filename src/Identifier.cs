@@ -1,0 +1,9 @@
+using Rennelor.Tools;
+
+namespace CMS
+{
+	[CMSKey( "identifiers" )]
+	public class Identifier : CMSDataGroup
+	{
+	}
+}

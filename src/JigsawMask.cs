@@ -1,0 +1,9 @@
+using Rennelor.Tools;
+
+namespace CMS
+{
+	[CMSKey( "jigsaw_mask" )]
+	public class JigsawMask : CMSDataGroup
+	{
+	}
+}

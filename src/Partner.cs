@@ -1,0 +1,9 @@
+using Rennelor.Tools;
+
+namespace CMS
+{
+	[CMSKey( "partners" )]
+	public class Partner : CMSDataGroup
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using Rennelor.Tools;
+
+namespace CMS
+{
+	[CMSKey( "potions" )]
+	public class Potion : CMSDataGroup
+	{
+	}
+}

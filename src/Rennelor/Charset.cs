@@ -1,0 +1,7 @@
+namespace Rennelor
+{
+	public enum Charset
+	{
+		Default
+	}
+}

@@ -1,0 +1,10 @@
+namespace Rennelor
+{
+	public class MusicPlayer
+	{
+		public enum MusicType
+		{
+			DialogueMusicNeutral
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Rennelor.Tools.Extensions
+{
+	public static class ArrayExtensions
+	{
+		public static bool IsNullOrEmpty< T >( this T[] array )
+		{
+			return array == null || array.Length == 0;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using Rennelor;
+
+namespace Unicorn
+{
+	public class Cheats : MonoBehaviourSingleton< Cheats >
+	{
+		public bool DisableTutorial;
+	}
+}

@@ -1,0 +1,10 @@
+namespace Unicorn
+{
+	public class RubScene
+	{
+		public enum RubSfxType
+		{
+			Dry
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace Unicorn.SceneManager
+{
+	public enum SceneName
+	{
+		Dialogue,
+		HiddenObject,
+		Analysis,
+		Minigame,
+		BeastIdentification,
+		BeastQuests,
+		HiddenObjectSceneSelection,
+		CompleteCase
+	}
+}

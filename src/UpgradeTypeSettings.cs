@@ -1,0 +1,8 @@
+using Rennelor.Tools;
+
+namespace CMS
+{
+	public class UpgradeTypeSettings : CMSDataCollection
+	{
+	}
+}
