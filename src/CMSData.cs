@@ -13,6 +13,7 @@ namespace CMS
 		public DialogueCharactersData DialogueCharactersData { get; private set; }
 		public DroprateDefinitionData DroprateDefinitionData { get; private set; }
 		public JigsawMaskPieceData JigsawMaskPieceData { get; private set; }
+		public JigsawPieceDefinitionData JigsawPieceDefinitionData { get; private set; }
 		public JigsawSceneDefinitionData JigsawSceneDefinitionData { get; private set; }
 		public LocationData LocationData { get; private set; }
 		public MailboxTemplateData MailboxTemplateData { get; private set; }

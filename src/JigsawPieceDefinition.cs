@@ -1,7 +1,11 @@
+using System.Collections.Generic;
 using Rennelor.Tools;
 
 namespace CMS
 {
+	public class JigsawPieceDefinitionData : Dictionary< string, JigsawPieceDefinition > { }
+
+
 	[CMSKey( "jigsaw_piece_definition" )]
 	public class JigsawPieceDefinition : CMSDataGroup
 	{
