@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using CMS;
-using Rennelor;
 using UnityEngine;
 using Xunit;
 

@@ -17,6 +17,7 @@ namespace Tests
 			Assert.Equal( CaseAction.SceneType.HiddenObject, caseDef.CaseFlow[ 1 ].CaseAction.ActionType );
 			Assert.Equal( 0, caseDef.CaseFlow[ 0 ].StarsRequired );
 			Assert.Equal( MusicPlayer.MusicType.DialogueMusicNeutral, Content.Data.DialogueData[ "talk" ].Music );
+			Assert.Equal( 3, Content.Data.CodexDefinitionData[ "cipher" ].GetAssetBundleCacheVersion() );
 			Assert.Same( caseDef.CaseFlow[ 1 ].CaseAction.HiddenObjectSceneDefinition, caseDef.CaseFlow[ 5 ].CaseAction.HiddenObjectSceneDefinition );
 			Assert.Same( Content.Data.LocationData[ "hall" ], caseDef.HiddenObjectSceneOrder[ 0 ].Location );
 			Assert.Equal( 3, Content.Data.DialogueCharactersData.Count );
@@ -25,7 +26,7 @@ namespace Tests
 
 
 		[Theory]
-		[InlineData( @"{ ""clues"": { ""glove"": { ""name"": """" } } }", "'clues' entry 'glove' leaves out field 'description'" )]
+		[InlineData( @"{ ""clues"": { ""glove"": { ""name"": """", ""sprite_id"": """", ""sprite_id_large"": """" } } }", "'clues' entry 'glove' leaves out field 'description'" )]
 		[InlineData( @"{ ""case_elements"": { ""talk"": { ""dependencies"": [ ""nowhere"" ] } } }", "'case_elements' entry 'talk' field 'dependencies' names 'nowhere'" )]
 		[InlineData( @"{ ""gadgets"": { } }", "no class carries the key 'gadgets'" )]
 		public void LoadFailsOnContentItCannotFill( string patch, string message )
