@@ -12,8 +12,8 @@ namespace Rennelor
 
 
 		/// <summary>
-		/// Throws FormatException when the content leaves out a field that has no default or names
-		/// an id that no entry has.
+		/// Throws FormatException when the content has a section that no class carries, leaves out a
+		/// field that has no default, or names an id that no entry has.
 		/// </summary>
 		public void LoadCMSData( string json )
 		{
