@@ -328,7 +328,7 @@ namespace CMS
 					{
 						if ( clue.Autoresolve )
 						{
-							elementResolvedClueSources.Add( clue.Id, "Autoresolved on obtaining in case element: " + caseElement.Id );
+							elementResolvedClueSources[ clue.Id ] = "Autoresolved on obtaining in case element: " + caseElement.Id;
 						}
 					}
 				}
