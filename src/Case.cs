@@ -81,7 +81,7 @@ namespace CMS
 		/// </summary>
 		public bool AllAssetsCached()
 		{
-			bool allAssetsCached = false;
+			bool anyAssetMissing = false;
 			List< AssetBundleDefinition > dependencies = DetermineCaseAssetBundleDependencies();
 
 			for ( int i = 0, count = dependencies.Count; i < count; i++ )
@@ -89,14 +89,12 @@ namespace CMS
 				if ( !dependencies[ i ].IsBundleInStreamingAssets() &&
 				     !dependencies[ i ].IsBundleCached() )
 				{
-					// Despite its name, this flag is set when a bundle is missing, so the return
-					// value is inverted.
-					allAssetsCached = true;
+					anyAssetMissing = true;
 					break;
 				}
 			}
 
-			return !allAssetsCached;
+			return !anyAssetMissing;
 		}
 
 
@@ -111,11 +109,11 @@ namespace CMS
 
 			AddBundleToDictionary( allDependentBundles, this );
 
-			foreach ( var current in CaseFlow )
+			foreach ( var caseElement in CaseFlow )
 			{
-				if ( current.CaseAction.BeastIdentificationDefinition != null )
+				if ( caseElement.CaseAction.BeastIdentificationDefinition != null )
 				{
-					BeastEntry[] beasts = current.CaseAction.BeastIdentificationDefinition.Beasts;
+					BeastEntry[] beasts = caseElement.CaseAction.BeastIdentificationDefinition.Beasts;
 					for ( int k = 0, count = beasts.Length; k < count; k++ )
 					{
 						AddBundleToDictionary( allDependentBundles, beasts[k].Beast );
@@ -123,29 +121,29 @@ namespace CMS
 				}
 
 				var dialogueList = new List< Dialogue >();
-				if ( current.IntroDialogue != null )
+				if ( caseElement.IntroDialogue != null )
 				{
-					dialogueList.Add( current.IntroDialogue );
+					dialogueList.Add( caseElement.IntroDialogue );
 				}
 
 				// A dialogue step's DialogueData is added without a null check, so a dialogue step
 				// must reference a dialogue.
-				if ( current.CaseAction.ActionType == CaseAction.SceneType.Dialogue )
+				if ( caseElement.CaseAction.ActionType == CaseAction.SceneType.Dialogue )
 				{
-					dialogueList.Add( current.CaseAction.DialogueData );
+					dialogueList.Add( caseElement.CaseAction.DialogueData );
 				}
 
-				if ( current.OutroDialogue != null )
+				if ( caseElement.OutroDialogue != null )
 				{
-					dialogueList.Add( current.OutroDialogue );
+					dialogueList.Add( caseElement.OutroDialogue );
 				}
 
 				for ( var j = 0; j < dialogueList.Count; j++ )
 				{
 					// Iterate characters
-					foreach ( var n in dialogueList[j].CharacterPositionArray )
+					foreach ( var characterPosition in dialogueList[j].CharacterPositionArray )
 					{
-						var character = n.Character;
+						var character = characterPosition.Character;
 						AddBundleToDictionary( allDependentBundles, character as AssetBundleDefinition );
 					}
 
@@ -153,10 +151,10 @@ namespace CMS
 					AddBundleToDictionary( allDependentBundles, dialogueList[j].Location as AssetBundleDefinition );
 				}
 
-				if ( current.CaseAction.ActionType == CaseAction.SceneType.Minigame )
+				if ( caseElement.CaseAction.ActionType == CaseAction.SceneType.Minigame )
 				{
 					// Only a minigame step reads MinigameDefinition, which must then be set.
-					var typeDefinitions = current.CaseAction.MinigameDefinition.TypeDefinitions;
+					var typeDefinitions = caseElement.CaseAction.MinigameDefinition.TypeDefinitions;
 
 					if ( typeDefinitions.CodexDefinition != null )
 					{
@@ -176,10 +174,10 @@ namespace CMS
 			}
 
 
-			foreach ( var current2 in HiddenObjectSceneOrder )
+			foreach ( var hiddenObjectScene in HiddenObjectSceneOrder )
 			{
-				AddBundleToDictionary( allDependentBundles, current2 );
-				AddBundleToDictionary( allDependentBundles, current2.Location );
+				AddBundleToDictionary( allDependentBundles, hiddenObjectScene );
+				AddBundleToDictionary( allDependentBundles, hiddenObjectScene.Location );
 			}
 
 
