@@ -143,12 +143,11 @@ namespace CMS
 					// Iterate characters
 					foreach ( var characterPosition in dialogueList[j].CharacterPositionArray )
 					{
-						var character = characterPosition.Character;
-						AddBundleToDictionary( allDependentBundles, character as AssetBundleDefinition );
+						AddBundleToDictionary( allDependentBundles, characterPosition.Character );
 					}
 
 					// Iterate locations
-					AddBundleToDictionary( allDependentBundles, dialogueList[j].Location as AssetBundleDefinition );
+					AddBundleToDictionary( allDependentBundles, dialogueList[j].Location );
 				}
 
 				if ( caseElement.CaseAction.ActionType == CaseAction.SceneType.Minigame )
@@ -158,17 +157,17 @@ namespace CMS
 
 					if ( typeDefinitions.CodexDefinition != null )
 					{
-						AddBundleToDictionary( allDependentBundles, typeDefinitions.CodexDefinition as AssetBundleDefinition );
+						AddBundleToDictionary( allDependentBundles, typeDefinitions.CodexDefinition );
 					}
 
 					if ( typeDefinitions.JigsawSceneDefinition != null )
 					{
-						AddBundleToDictionary( allDependentBundles, typeDefinitions.JigsawSceneDefinition as AssetBundleDefinition );
+						AddBundleToDictionary( allDependentBundles, typeDefinitions.JigsawSceneDefinition );
 					}
 
 					if ( typeDefinitions.RubSceneDefinition != null )
 					{
-						AddBundleToDictionary( allDependentBundles, typeDefinitions.RubSceneDefinition as AssetBundleDefinition );
+						AddBundleToDictionary( allDependentBundles, typeDefinitions.RubSceneDefinition );
 					}
 				}
 			}
