@@ -118,13 +118,13 @@ namespace CMS
 
 				// Pick a potion from the drop table
 				float randomPick = UnityEngine.Random.Range( 0f, sum );
-				float currentIndex = 0f;
+				float cumulativeProbability = 0f;
 				for ( int i = 0; i < validPotionDropProbabilities.Count; i++ )
 				{
-					currentIndex += validPotionDropProbabilities[ i ].ProbabilityPercentage;
+					cumulativeProbability += validPotionDropProbabilities[ i ].ProbabilityPercentage;
 					// Cumulative weights: with weights 30 and 20, a pick of 35 passes 30 and stops
 					// at 50, so the second entry is chosen.
-					if ( currentIndex >= randomPick )
+					if ( cumulativeProbability >= randomPick )
 					{
 						return validPotionDropProbabilities[ i ].PotionIngredient;
 					}
