@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Rennelor.Tools;
 using Rennelor.Tools.Extensions;
 using Unicorn;
 using UnityEngine;
@@ -9,40 +10,40 @@ namespace CMS
 	public class DroprateDefinitionData : Dictionary<string, DroprateDefinition> { }
 
 
-	[Rennelor.Tools.CMSKey( "droprate_definition" )]
-	public class DroprateDefinition : Rennelor.Tools.CMSDataGroup
+	[CMSKey( "droprate_definition" )]
+	public class DroprateDefinition : CMSDataGroup
 	{
-		[Rennelor.Tools.CMSField( "base_potion_drop_rate" )]
+		[CMSField( "base_potion_drop_rate" )]
 		public float BasePotionDropRate
 		{
 			get; private set;
 		}
 		
-		[Rennelor.Tools.CMSField( "potion_drop_rates" )]
+		[CMSField( "potion_drop_rates" )]
 		public PotionDropProbability[] PotionDropProbabilities
 		{
 			get; private set;
 		}
 
-		[Rennelor.Tools.CMSField( "base_soft_currency_drop_rate" )]
+		[CMSField( "base_soft_currency_drop_rate" )]
 		public float BaseSoftCurrencyDropRate
 		{
 			get; private set;
 		}
 
-		[Rennelor.Tools.CMSField( "soft_currency_rewards" )]
+		[CMSField( "soft_currency_rewards" )]
 		public RewardQuantityProbability[] CurrencyRewardProbabilities
 		{
 			get; private set;
 		}
 
-		[Rennelor.Tools.CMSField( "base_xp_drop_rate" )]
+		[CMSField( "base_xp_drop_rate" )]
 		public float BaseXpDropRate
 		{
 			get; private set;
 		}
 
-		[Rennelor.Tools.CMSField( "xp_rewards" )]
+		[CMSField( "xp_rewards" )]
 		public RewardQuantityProbability[] XpRewardProbabilities
 		{
 			get;
@@ -54,15 +55,15 @@ namespace CMS
 	/// <summary>
 	/// Percentages work as relative weights, so they need not add up to 100.
 	/// </summary>
-	public class RewardQuantityProbability : Rennelor.Tools.CMSDataCollection
+	public class RewardQuantityProbability : CMSDataCollection
 	{
-		[Rennelor.Tools.CMSField( "probability_percentage" )]
+		[CMSField( "probability_percentage" )]
 		public float ProbabilityPercentage
 		{
 			get; private set;
 		}
 
-		[Rennelor.Tools.CMSField( "quantity" )]
+		[CMSField( "quantity" )]
 		public int Quantity
 		{
 			get; private set;
@@ -70,17 +71,17 @@ namespace CMS
 	}
 
 
-	public class PotionDropProbability : Rennelor.Tools.CMSDataCollection
+	public class PotionDropProbability : CMSDataCollection
 	{
-		[Rennelor.Tools.CMSField( "probability_percentage" )]
+		[CMSField( "probability_percentage" )]
 		public float ProbabilityPercentage
 		{
 			get; private set;
 		}
 
 
-		[Rennelor.Tools.CMSReference]
-		[Rennelor.Tools.CMSField( "potion" )]
+		[CMSReference]
+		[CMSField( "potion" )]
 		public PotionIngredient PotionIngredient
 		{
 			get; private set;
