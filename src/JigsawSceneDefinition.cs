@@ -16,7 +16,7 @@ namespace CMS {
 		/// entry is absent.
 		/// </summary>
 		protected override string GetPlaceholderUri() {
-			return MonoBehaviourSingleton<MainController>.Instance.CMSData.PlaceholderBundlesData["placeholder_jigsaw"].GetAssetBundleUri();
+			return MainController.Instance.CMSData.PlaceholderBundlesData["placeholder_jigsaw"].GetAssetBundleUri();
 		}
 	}
 }

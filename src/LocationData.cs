@@ -19,7 +19,7 @@ namespace CMS {
 		/// missing.
 		/// </summary>
 		protected override string GetPlaceholderUri() {
-			return MonoBehaviourSingleton<MainController>.Instance.CMSData.PlaceholderBundlesData["placeholder_location"].GetAssetBundleUri();
+			return MainController.Instance.CMSData.PlaceholderBundlesData["placeholder_location"].GetAssetBundleUri();
 		}
 	}
 }

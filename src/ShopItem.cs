@@ -34,7 +34,7 @@ namespace CMS
 		}
 
 		[CMSField("action_type")]
-		public ShopItemAction.Type ActionType { get; private set; }
+		public Type ActionType { get; private set; }
 
         [CMSDefault(0), CMSField("amount")]
         public int Amount { get; private set; }

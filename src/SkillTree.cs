@@ -19,12 +19,12 @@ namespace CMS
         /// Null when the entry defines no tiers.
         /// </summary>
         [CMSDefault(null), CMSField("upgrade_tiers")]
-        public CMS.UpgradeTier[] SkillTreeArray;
+        public UpgradeTier[] SkillTreeArray;
 	}
 
 	public class UpgradeTier : CMSDataCollection
 	{
         [CMSDefault(null), CMSReference, CMSField("upgrades_for_tier")]
-        public CMS.UpgradeDefinition[] UpgradesForTier;
+        public UpgradeDefinition[] UpgradesForTier;
     }
 }

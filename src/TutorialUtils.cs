@@ -10,7 +10,7 @@ namespace CMS
 		/// Returns the first eligible tutorial in dictionary order, or null if none is eligible or
 		/// tutorials are disabled by cheat.
 		/// </summary>
-		public static Tutorial GetCurrentTutorial(TutorialData tutorialData, SceneName sceneName, Unicorn.User user, Case caseDef)
+		public static Tutorial GetCurrentTutorial(TutorialData tutorialData, SceneName sceneName, User user, Case caseDef)
 		{
 			if (Cheats.Instance.DisableTutorial)
 			{
@@ -99,7 +99,7 @@ namespace CMS
 		/// Marks every tutorial ended by this case element as viewed, so none of them is offered
 		/// again.
 		/// </summary>
-		public static void CheckForTutorialsToEnd(CaseElement finishedCaseElement, Unicorn.User user, Dictionary<string, Tutorial> tutorialData)
+		public static void CheckForTutorialsToEnd(CaseElement finishedCaseElement, User user, Dictionary<string, Tutorial> tutorialData)
 		{
 			foreach(KeyValuePair<string, Tutorial> pair in tutorialData)
 			{
