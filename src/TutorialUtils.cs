@@ -108,7 +108,7 @@ namespace CMS
 				if (tutorial.CaseElementThatEndsTutorial != null 
 					&& tutorial.CaseElementThatEndsTutorial.Id == finishedCaseElement.Id)
 				{
-					user.TutorialSequenceViewed(pair.Value.Id);
+					user.TutorialSequenceViewed(tutorial.Id);
 				}
 			}
 		}
